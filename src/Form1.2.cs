@@ -536,9 +536,9 @@ namespace sugoroku
 			{
 				selectData.Command = "";
 			}
-			// Index 3 stores the item text with no count. Every other index, including 0, gets the
-			// count in front.
-			if (commandListBox.SelectedIndex == 3)
+			// As in commandListBox_Click, index 0 clears the command and index 4 and above store the
+			// item text with no count. Every other index gets the count in front.
+			else if (commandListBox.SelectedIndex >= 4)
 			{
 				selectData.Command = commandListBox.SelectedItem.ToString();
 			}
@@ -704,11 +704,9 @@ namespace sugoroku
 				gr.PageUnit = GraphicsUnit.Millimeter;
 				gr.PageScale = 1;
 
-				// This branch always draws a fixed 6 x 5 grid of squares, not frameQty_X by
-				// frameQty_Y.
-				for (int i = 0; i < 5; i++)
+				for (int i = 0; i < frameQty_Y; i++)
 				{
-					for (int j = 0; j < 6; j++)
+					for (int j = 0; j < frameQty_X; j++)
 					{
 						gr.DrawRectangle(printPen, j * areaSize.Width + printX, i * areaSize.Height + printY, areaSize.Width, areaSize.Height);
 					}

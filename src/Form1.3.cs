@@ -259,12 +259,11 @@ namespace sugoroku
             }
         }
 
-        public void OldDataOpen()         // ** マス目設定データファイルを開く
+        public void SaveCheck()
         {
             if (dataNoSaved == true)
             {
-                // Answering No goes on to open a file without saving, and unsaved work is
-                // discarded.
+                // Answering No goes on without saving, and unsaved work is discarded.
                 DialogResult result = MessageBox.Show("現在のすごろくのデーターが保存されていません。\n"
                 + "データー保存しますか？", "保存確認",
                                                     MessageBoxButtons.YesNo,
@@ -274,6 +273,12 @@ namespace sugoroku
                     SaveData();
                 }
             }
+        }
+
+        // shapeData: the current layout, with the four shape fields after each square's corners.
+        public void OldDataOpen(bool shapeData = false)         // ** マス目設定データファイルを開く
+        {
+            SaveCheck();
 
             // The stream and reader are declared outside the try so they stay in scope for the
             // whole load.
@@ -288,10 +293,11 @@ namespace sugoroku
             dataOpenFileDialog.Filter = "すごろくデータ(*.sgr)|*.sgr";
             dataOpenFileDialog.CheckPathExists = true;
 
-			if (dataOpenFileDialog.ShowDialog() == DialogResult.OK)
+			if (dataOpenFileDialog.ShowDialog() != DialogResult.OK) return;
 			{
                 // Existing board data is cleared once the user confirms a file, and before any
-                // bytes are read. Cancelling the dialog leaves the current board untouched.
+                // bytes are read. Cancelling the dialog returns and leaves the current board
+                // untouched.
                 InitializeData();
 
                 try
@@ -324,8 +330,8 @@ namespace sugoroku
 						// names, image file names and commands may have any length.
 						selectData.Text = reader.ReadString();
 
-						// Font data is held in locals until the whole record is read, because the
-						// Font objects are built only after the square's other fields are stored.
+						// Font data is held in locals until the whole record is read; the Font
+						// objects are built after it, and then the square is stored.
 						string tFontName = reader.ReadString();
 						float tFontSize = reader.ReadSingle();
 						bool tFontBold = reader.ReadBoolean();
@@ -365,17 +371,20 @@ namespace sugoroku
                         selectData.RD.X = reader.ReadInt32();
                         selectData.RD.Y = reader.ReadInt32();
 
-                        // Shape settings are not part of this file layout, so every loaded square
-                        // starts as an ellipse of size 20, with 3 edges and star inner radius 4.
+                        // Shape settings are not part of the old file layout, so every square
+                        // loaded from it starts as an ellipse of size 20, with 3 edges and star
+                        // inner radius 4.
                         selectData.shapeType = 0;
                         selectData.shapeSize = 20;
                         selectData.edgeCount = 3;
                         selectData.starInR = 4;
-
-                        // The square's object is rebuilt from the loaded data before the record is
-                        // written back to its slot.
-                        DataToObject(selectData);
-                        ReturnDataSet(counter);
+                        if (shapeData)
+                        {
+                            selectData.shapeType = reader.ReadInt32();
+                            selectData.shapeSize = reader.ReadInt32();
+                            selectData.edgeCount = reader.ReadInt32();
+                            selectData.starInR = reader.ReadInt32();
+                        }
 
                         try
                         {
@@ -447,6 +456,12 @@ namespace sugoroku
                             {
                                 selectData.textFont = new Font(tFontName, tFontSize,
                                     FontStyle.Italic | FontStyle.Underline | FontStyle.Strikeout);
+                            }
+                            if (tFontBold == true && tFontStrikeout == true &&
+                                tFontUnderline == true)
+                            {
+                                selectData.textFont = new Font(tFontName, tFontSize,
+                                    FontStyle.Bold | FontStyle.Underline | FontStyle.Strikeout);
                             }
                             if (tFontBold == true && tFontItalic == true &&
                                 tFontStrikeout == true && tFontUnderline == true)
@@ -536,6 +551,12 @@ namespace sugoroku
                                 selectData.commandFont = new Font(cFontName, cFontSize,
                                     FontStyle.Italic | FontStyle.Underline | FontStyle.Strikeout);
                             }
+                            if (cFontBold == true && cFontStrikeout == true &&
+                                cFontUnderline == true)
+                            {
+                                selectData.commandFont = new Font(cFontName, cFontSize,
+                                    FontStyle.Bold | FontStyle.Underline | FontStyle.Strikeout);
+                            }
                             if (cFontBold == true && cFontItalic == true &&
                                 cFontStrikeout == true && cFontUnderline == true)
                             {
@@ -550,7 +571,7 @@ namespace sugoroku
                             this.InitializeData();
                             return;
                         }
-					
+                        ReturnDataSet(counter);
                     }
 					reader.Close();
 					file.Close();
@@ -571,6 +592,7 @@ namespace sugoroku
             
 			ArrowDraw();
 			AllDraw();
+			MapDataSet();
 			// After loading, square 0 becomes the current selection.
 			DataToObject(dataFrame0);
 			SelectDataSet(0);

@@ -186,6 +186,11 @@ namespace sugoroku
 		}
 
 		public void ReturnDataSet(int selectNo) {
+			// Writing back data that differs from the slot's leaves the board unsaved.
+			FrameData newData = this.selectData;
+			SelectDataSet(selectNo);
+			if (!this.selectData.Equals(newData)) this.dataNoSaved = true;
+			this.selectData = newData;
 			switch (selectNo) {
 				case 0:
 					this.dataFrame0 = this.selectData;
@@ -420,9 +425,13 @@ namespace sugoroku
 					break;
 			}
 
+			// Showing a square's shape is no change to pass on to the linked squares.
+			bool linkedNow = this.linked;
+			this.linked = false;
 			this.shapeSizeNumeric.Value = (decimal)data.shapeSize;
 			this.inRDentTrackBar.Value = data.starInR;
 			this.cornerNumericUpDown.Value = (decimal)data.edgeCount;
+			this.linked = linkedNow;
 
 			this.textFontDialog.Font = data.textFont;
 			this.textBox.Text = data.Text;

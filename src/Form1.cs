@@ -15,6 +15,8 @@ namespace sugoroku
         {
             //印刷用の数値から、表示に使う数値を作成
             cursorPoint = new Point(printX, printY);
+            areaNo = 0;
+            selectNoLabel.Text = "0";
             // Squares are 40 by 40 only when exactly 30 squares are chosen; any other count gets
             // 30 by 30, so a larger count fits more squares into the same printed area.
             if (frameQty == 30)
