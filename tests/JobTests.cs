@@ -196,7 +196,8 @@ public class JobTests
 			Assert.Equal(new[] { "印刷プレビュー" }, seen);
 			Assert.Same(document, preview.printPreviewControl.Document);
 			Assert.True(pages > 0);
-			Assert.False(string.IsNullOrEmpty(preview.casseteLabel.Text));
+			var source = Ui.Get<PrintDialog>(f, "printDialog").PrinterSettings.DefaultPageSettings.PaperSource;
+			Assert.Equal(source.SourceName, preview.casseteLabel.Text);
 		}
 	}
 
@@ -205,17 +206,19 @@ public class JobTests
 	{
 		string folder = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
 		Directory.CreateDirectory(folder);
-		int before = Directory.GetFiles(folder).Length;
+		var before = Directory.GetFiles(folder);
 		using (var f = Ui.Open())
 		{
 			var seen = Ui.Answering(() => Ui.Click(f, "印刷ToolStripMenuItem_Click"), Ui.Answer(DialogResult.OK));
 			Assert.Single(seen);
 		}
-		for (int i = 0; i < 60 && Directory.GetFiles(folder).Length == before; i++)
+		// A blank page makes a PDF of about 1 KB; the board's picture, some 60 KB.
+		Func<bool> printed = () => Directory.GetFiles(folder).Except(before).Any(pdf => new FileInfo(pdf).Length > 10000);
+		for (int i = 0; i < 60 && !printed(); i++)
 		{
 			Thread.Sleep(500);
 		}
-		Assert.Equal(before + 1, Directory.GetFiles(folder).Length);
+		Assert.True(printed());
 	}
 
 	[Fact]
