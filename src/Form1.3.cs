@@ -582,7 +582,9 @@ namespace sugoroku
                 }
 				catch
 				{
-					
+					MessageBox.Show("すごろくデーターの互換性がありません。\n読込を中止します。", "警告");
+					this.InitializeData();
+					return;
 				}
                 
 			}

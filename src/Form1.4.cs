@@ -224,8 +224,11 @@ namespace sugoroku
 
 		private void 印刷プレビューToolStripMenuItem_Click(object sender, EventArgs e)
 		{
+			PrintController controller = printDocument.PrintController;
+			printDocument.PrintController = null;
 			printForm.printPreviewControl.InvalidatePreview();
 			printForm.ShowDialog();
+			printDocument.PrintController = controller;
 		}
 
 		private void 印刷ToolStripMenuItem_Click(object sender, EventArgs e)

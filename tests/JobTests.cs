@@ -204,16 +204,28 @@ public class JobTests
 	[Fact]
 	public void PrintWritesTheBoardToThePrinter()
 	{
+		PrintsTheBoard(f => { });
+	}
+
+	[Fact]
+	public void PrintAfterAPreviewStillReachesThePrinter()
+	{
+		PrintsTheBoard(f => Ui.Answering(() => Ui.Click(f, "印刷プレビューToolStripMenuItem_Click"), Ui.Answer(DialogResult.Cancel)));
+	}
+
+	static void PrintsTheBoard(Action<Form1> before)
+	{
 		string folder = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
 		Directory.CreateDirectory(folder);
-		var before = Directory.GetFiles(folder);
+		var old = Directory.GetFiles(folder);
 		using (var f = Ui.Open())
 		{
+			before(f);
 			var seen = Ui.Answering(() => Ui.Click(f, "印刷ToolStripMenuItem_Click"), Ui.Answer(DialogResult.OK));
 			Assert.Single(seen);
 		}
 		// A blank page makes a PDF of about 1 KB; the board's picture, some 60 KB.
-		Func<bool> printed = () => Directory.GetFiles(folder).Except(before).Any(pdf => new FileInfo(pdf).Length > 10000);
+		Func<bool> printed = () => Directory.GetFiles(folder).Except(old).Any(pdf => new FileInfo(pdf).Length > 10000);
 		for (int i = 0; i < 60 && !printed(); i++)
 		{
 			Thread.Sleep(500);

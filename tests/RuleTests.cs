@@ -129,6 +129,15 @@ public class RuleTests
 			Assert.Equal("警告", seen[1]);
 			Assert.Equal("ふりだし", Ui.Square(f, 29).Text);
 			Assert.Equal("あがり", Ui.Square(f, 14).Text);
+
+			// A file that is not a board at all ends the same way, and the program runs on.
+			string notes = Ui.TempFile("notes.sgr");
+			System.IO.File.WriteAllText(notes, "this is not a board\n");
+			seen = Ui.Answering(() => Ui.Click(f, "データー開くToolStripMenuItem_Click"), Ui.File(notes), Ui.Answer(DialogResult.OK));
+
+			Assert.Equal("警告", seen[1]);
+			Assert.Equal("ふりだし", Ui.Square(f, 29).Text);
+			Assert.True(f.Visible);
 		}
 	}
 
