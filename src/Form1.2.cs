@@ -20,6 +20,7 @@ namespace sugoroku
 			// than adding six more after the old ones.
 			arrowImageList.Images.Clear();
 			Color arrowIcoColor = Color.FromArgb(arrowColor_R, arrowColor_G, arrowColor_B);
+			arrowBrush?.Dispose();
 			arrowBrush = new SolidBrush(arrowIcoColor);
 			// Each shape gets its own fresh bitmap, because the image list keeps what was added
 			// and drawing again on a shared bitmap would change earlier arrows too.
@@ -31,6 +32,7 @@ namespace sugoroku
 			arrowPictureBox.Refresh();
 			arrowImageList.Images.Add(arrowPictureBox.Image);
 			arrowBmap = new Bitmap(arrowPictureBox.Width, arrowPictureBox.Height);
+			arrowGr.Dispose();
 			arrowGr = Graphics.FromImage(arrowBmap);
 			arrowGr.FillRectangle(arrowBrush, 14, 0, 12, 24);
 			arrowPictureBox.Image = arrowBmap;
@@ -50,6 +52,7 @@ namespace sugoroku
 				, new Point(0, 25)
 			};
 			arrowBmap = new Bitmap(arrowPictureBox.Width, arrowPictureBox.Height);
+			arrowGr.Dispose();
 			arrowGr = Graphics.FromImage(arrowBmap);
 			arrowGr.FillPolygon(arrowBrush, arrowPoints1);
 			arrowPictureBox.Image = arrowBmap;
@@ -68,6 +71,7 @@ namespace sugoroku
 				new Point(0, 20)
 			};
 			arrowBmap = new Bitmap(arrowPictureBox.Width, arrowPictureBox.Height);
+			arrowGr.Dispose();
 			arrowGr = Graphics.FromImage(arrowBmap);
 			arrowGr.FillPolygon(arrowBrush, arrowPoints2);
 			arrowPictureBox.Image = arrowBmap;
@@ -86,6 +90,7 @@ namespace sugoroku
 				new Point(19,23)
 			};
 			arrowBmap = new Bitmap(arrowPictureBox.Width, arrowPictureBox.Height);
+			arrowGr.Dispose();
 			arrowGr = Graphics.FromImage(arrowBmap);
 			arrowGr.FillPolygon(arrowBrush, arrowPoints3);
 			arrowPictureBox.Image = arrowBmap;
@@ -104,6 +109,7 @@ namespace sugoroku
 				new Point(14, 14)
 			};
 			arrowBmap = new Bitmap(arrowPictureBox.Width, arrowPictureBox.Height);
+			arrowGr.Dispose();
 			arrowGr = Graphics.FromImage(arrowBmap);
 			arrowGr.FillPolygon(arrowBrush, arrowPoints4);
 			arrowPictureBox.Image = arrowBmap;
@@ -125,7 +131,9 @@ namespace sugoroku
 			Graphics gr = Graphics.FromImage(bmp);
 			gr.PageUnit = GraphicsUnit.Millimeter;
 			gr.PageScale = 1;
+			Image oldBmp = drawShowBox.Image;
 			drawShowBox.Image = bmp;
+			oldBmp?.Dispose();
 			for (int i = 0; i < frameQty; i++)
 			{
 				SelectDataSet(i);
@@ -174,6 +182,7 @@ namespace sugoroku
 					}
 					if (i % 10 == 0)
 					{
+						pen.Dispose();
 						pen = new Pen(Color.LightPink, 0.1f);
 					}
 
@@ -181,6 +190,7 @@ namespace sugoroku
 					// pix always equals i, so the same counter places both the vertical and the
 					// horizontal millimetre lines.
 					gr.DrawLine(pen, 0, pix, bmap.Width, pix);
+					pen.Dispose();
 					pix++;
 				}
 			}
@@ -238,7 +248,7 @@ namespace sugoroku
 			// square.
 			cursorPoint.Y -= areaSize.Height;
 
-			if (cursorPoint.Y < 0)
+			if (cursorPoint.Y < printY)
 			{
 				cursorPoint.Y = printY;
 			}
@@ -259,9 +269,8 @@ namespace sugoroku
 		private void DownButton_Click(object sender, EventArgs e)
 		{
 			cursorPoint.Y += areaSize.Height;
-			// The limit is checked against the grid height without printY, and the clamp puts the
-			// cursor back on the last row.
-			if (cursorPoint.Y > (areaSize.Height * frameQty_Y))
+			// Past the last row, the clamp puts the cursor back on it.
+			if (cursorPoint.Y > (areaSize.Height * (frameQty_Y - 1) + printY))
 			{
 				cursorPoint.Y = areaSize.Height * (frameQty_Y - 1) + printY;
 			}
@@ -278,7 +287,7 @@ namespace sugoroku
 		private void LeftButton_Click(object sender, EventArgs e)
 		{
 			cursorPoint.X -= areaSize.Width;
-			if (cursorPoint.X < 0)
+			if (cursorPoint.X < printX)
 			{
 				cursorPoint.X = printX;
 			}
@@ -295,7 +304,7 @@ namespace sugoroku
 		private void RightButton_Click(object sender, EventArgs e)
 		{
 			cursorPoint.X += areaSize.Width;
-			if (cursorPoint.X > (areaSize.Width * frameQty_X))
+			if (cursorPoint.X > (areaSize.Width * (frameQty_X - 1) + printX))
 			{
 				cursorPoint.X = areaSize.Width * (frameQty_X - 1) + printX;
 			}
@@ -571,6 +580,7 @@ namespace sugoroku
 			Bitmap bmap;
 			Bitmap readmap = new Bitmap(pictureImgBox.Width, pictureImgBox.Height);
 			picOpenFileDialog.Filter = "全てのファイル|*.*|BMP|*.bmp|JPEG|*.jpg|PNG|*.png|GIF|*.gif";
+			picOpenFileDialog.FileName = "";
 			picOpenFileDialog.ShowDialog();
 			// The file name is stored before the empty check, so cancelling clears ImgFileName in
 			// selectData. That change is not written back, because of the return.
@@ -602,6 +612,7 @@ namespace sugoroku
 				selectData.NotData = false;
 				selectData.imgCheck = true;
 				readgr.Dispose();
+				bmap.Dispose();
 			}
 			catch
 			{

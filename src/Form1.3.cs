@@ -190,7 +190,9 @@ namespace sugoroku
                     bmp.SetPixel(x, y, color);
                 }
             }
+            Image oldBmp = drawShowBox.Image;
             drawShowBox.Image = bmp;
+            oldBmp.Dispose();
         }
 
         /// <summary>
@@ -585,6 +587,11 @@ namespace sugoroku
 					MessageBox.Show("すごろくデーターの互換性がありません。\n読込を中止します。", "警告");
 					this.InitializeData();
 					return;
+				}
+				finally
+				{
+					// Every ending, an aborted load too, lets go of the file.
+					file?.Close();
 				}
                 
 			}

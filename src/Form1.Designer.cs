@@ -364,6 +364,7 @@ namespace sugoroku
 
 			Color backBrush = Color.FromArgb(data.backColor_R, data.backColor_G, data.backColor_B);
 			gPicture.Clear(backBrush);
+			gPicture.Dispose();
 
 			switch (data.InArrow) {
 				case 0:
@@ -471,6 +472,7 @@ namespace sugoroku
 
 				this.pictureImgBox.Image = writeBmp;
 				gPicture2.Dispose();
+				tempBmp.Dispose();
 			}
 
 			this.comandFontDialog.Font = data.commandFont;
@@ -490,7 +492,6 @@ namespace sugoroku
 					tempStr = System.Text.RegularExpressions.Regex.Replace(tempStr, @"[0-9]", "");  //数値以外を抽出
 					this.commandListBox.SelectedItem = tempStr;
 				}
-				gPicture.Dispose(); 
 			}
 		}
 
@@ -781,7 +782,7 @@ namespace sugoroku
 
 								strR = tempR * (this.selectData.starInR / 10f);
 								if(tempNum == 3) strR = tempR * 0.15f;
-								float getRad = (float)(360 / tempNum);
+								float getRad = 360f / tempNum;
 								
 								if (tempNum % 2 == 0) getItake = 90 + getRad / 2;
 								else getItake = 90 - getRad / 2 + getRad / 2;
@@ -888,6 +889,10 @@ namespace sugoroku
 
 			viewPictureBox.BackgroundImage = drawShowBox.Image;
 			gViewArea.Dispose();
+			setLinePen.Dispose();
+			setBackBrush.Dispose();
+			this.textBrush.Dispose();
+			this.comandBrush.Dispose();
 		}
 	}
 }

@@ -472,6 +472,12 @@ public class JobTests
 			Assert.Equal(path, Ui.Square(f, 0).ImgFileName);
 			Assert.True(Ui.Square(f, 0).imgCheck);
 
+			// A cancelled load on the next square puts no picture there.
+			Ui.Click(f, "RightButton_Click");
+			Ui.Answering(() => Ui.Click(f, "pictureLoadButton_Click"), Ui.Answer(DialogResult.Cancel));
+			Assert.Equal("", Ui.Square(f, 1).ImgFileName);
+			Ui.Click(f, "LeftButton_Click");
+
 			Ui.Get<RadioButton>(f, "ratioCheckBox2").Checked = true;
 			Ui.Click(f, "ratioCheckBox2_Click");
 			Assert.True(Ui.Square(f, 0).stretch);
