@@ -362,8 +362,8 @@ namespace sugoroku
 			Graphics gPicture = Graphics.FromImage(setBitmap);
 
 
-			Color backBrush = Color.FromArgb(data.backColor_R, data.backColor_G, data.backColor_B);
-			gPicture.Clear(backBrush);
+			Color backColor = Color.FromArgb(data.backColor_R, data.backColor_G, data.backColor_B);
+			gPicture.Clear(backColor);
 			gPicture.Dispose();
 
 			switch (data.InArrow) {
@@ -665,9 +665,9 @@ namespace sugoroku
 
 				this.cornerR = (int)this.RNumericUpDown.Value;
 				System.Drawing.Point pos = new System.Drawing.Point(0, 0);
-				System.Drawing.Point posBL, posLU, posRB;
+				System.Drawing.Point posBL, posRU, posRB;
 				posBL = new Point();
-				posLU = new Point();
+				posRU = new Point();
 				posRB = new Point();
 
 				System.Drawing.Drawing2D.GraphicsPath gp = new System.Drawing.Drawing2D.GraphicsPath();
@@ -676,8 +676,8 @@ namespace sugoroku
 				pos.Y = this.selectData.LU.Y + (this.selectData.LD.Y - this.selectData.LU.Y - this.writeSize.Height) / 2;
 				posBL.X = pos.X;
 				posBL.Y = pos.Y + writeSize.Height;
-				posLU.X = pos.X + writeSize.Width;
-				posLU.Y = pos.Y;
+				posRU.X = pos.X + writeSize.Width;
+				posRU.Y = pos.Y;
 				posRB.X = posBL.X + writeSize.Width;
 				posRB.Y = posBL.Y;
 
@@ -687,7 +687,7 @@ namespace sugoroku
 				}
 				else {
 					gp.AddArc(pos.X, pos.Y, (cornerR * 2), (cornerR * 2), 180f, 90f);
-					gp.AddArc(posLU.X - (cornerR * 2), posLU.Y, (cornerR * 2), (cornerR * 2), 270f, 90f);
+					gp.AddArc(posRU.X - (cornerR * 2), posRU.Y, (cornerR * 2), (cornerR * 2), 270f, 90f);
 					gp.AddArc(posRB.X - (cornerR * 2), posRB.Y - (cornerR * 2), (cornerR * 2), (cornerR * 2), 0f, 90);
 					gp.AddArc(posBL.X, posBL.Y - (cornerR * 2), (cornerR * 2), (cornerR * 2), 90f, 90);
 					gViewArea.FillPath(setBackBrush, gp);
@@ -775,32 +775,32 @@ namespace sugoroku
 								PointF[] starPoints = new PointF[tempNum * 2];
 								int starIndex = 0;
 
-								float strR = 0f;
-								float getItake = 0f;
+								float innerR = 0f;
+								float startAngle = 0f;
 								PointF innerPoint = new PointF(0, 0);
 								PointF outerPoint = new PointF(0, 0);
 
-								strR = tempR * (this.selectData.starInR / 10f);
-								if(tempNum == 3) strR = tempR * 0.15f;
-								float getRad = 360f / tempNum;
+								innerR = tempR * (this.selectData.starInR / 10f);
+								if(tempNum == 3) innerR = tempR * 0.15f;
+								float stepAngle = 360f / tempNum;
 								
-								if (tempNum % 2 == 0) getItake = 90 + getRad / 2;
-								else getItake = 90 - getRad / 2 + getRad / 2;
+								if (tempNum % 2 == 0) startAngle = 90 + stepAngle / 2;
+								else startAngle = 90 - stepAngle / 2 + stepAngle / 2;
 								
-								float getItakeRad = getItake * 0.01745f;
-								float getRadRad = getRad * 0.01745f;
-								float getRadHalf = getRadRad / 2;
+								float startRad = startAngle * 0.01745f;
+								float stepRad = stepAngle * 0.01745f;
+								float halfStepRad = stepRad / 2;
 
 								float width = tempR * 2;
 								float height = tempR * 2;
 								if (width == 0) width = 1;
 								if (height == 0) height = 1;
 
-								for (float rs = getItakeRad; rs <= getItakeRad + getRadRad * tempNum - 0.1f; rs += getRadRad) {
-									innerPoint.X = (float)(localC_X + strR * Math.Cos(rs));
-									innerPoint.Y = (float)(localC_Y + strR * Math.Sin(rs));
-									outerPoint.X = (float)(localC_X + tempR * Math.Cos(rs - getRadHalf));
-									outerPoint.Y = (float)(localC_Y + tempR * Math.Sin(rs - getRadHalf));
+								for (float rs = startRad; rs <= startRad + stepRad * tempNum - 0.1f; rs += stepRad) {
+									innerPoint.X = (float)(localC_X + innerR * Math.Cos(rs));
+									innerPoint.Y = (float)(localC_Y + innerR * Math.Sin(rs));
+									outerPoint.X = (float)(localC_X + tempR * Math.Cos(rs - halfStepRad));
+									outerPoint.Y = (float)(localC_Y + tempR * Math.Sin(rs - halfStepRad));
 
 									starPoints[starIndex] = outerPoint;
 									starPoints[starIndex + 1] = innerPoint;
@@ -810,28 +810,28 @@ namespace sugoroku
 								gViewArea.DrawPolygon(setLinePen, starPoints);
 								break;
 							case 3:
-								PointF[] pos4 = new PointF[8];
+								PointF[] heartPoints = new PointF[8];
 								localLU_X = tempData.LU.X + centerPos;
 								localLU_Y = tempData.LU.Y + centerPos;
-								float localWidth = localLU_X + this.selectData.shapeSize;
-								float localHeight = localLU_Y + this.selectData.shapeSize;
+								float localRD_X = localLU_X + this.selectData.shapeSize;
+								float localRD_Y = localLU_Y + this.selectData.shapeSize;
 								width = tempData.shapeSize;
 								height = tempData.shapeSize;
-								float heightHalf = width / 2f;
+								float halfWidth = width / 2f;
 
-								pos4[0] = new PointF(localLU_X + heightHalf, localHeight);
-								pos4[1] = new PointF(localLU_X, localHeight - height / 4f);
-								pos4[2] = new PointF(localLU_X - width / 3f, localLU_Y - width / 3f);
-								pos4[3] = new PointF(localLU_X + heightHalf, localLU_Y);
-								pos4[4] = pos4[3];
-								pos4[5] = new PointF(localWidth + width / 3f, localLU_Y - width / 3f);
-								pos4[6] = new PointF(localWidth, localHeight - height / 4f);
-								pos4[7] = pos4[0];
+								heartPoints[0] = new PointF(localLU_X + halfWidth, localRD_Y);
+								heartPoints[1] = new PointF(localLU_X, localRD_Y - height / 4f);
+								heartPoints[2] = new PointF(localLU_X - width / 3f, localLU_Y - width / 3f);
+								heartPoints[3] = new PointF(localLU_X + halfWidth, localLU_Y);
+								heartPoints[4] = heartPoints[3];
+								heartPoints[5] = new PointF(localRD_X + width / 3f, localLU_Y - width / 3f);
+								heartPoints[6] = new PointF(localRD_X, localRD_Y - height / 4f);
+								heartPoints[7] = heartPoints[0];
 
 								//ハートの曲線を描く
 								System.Drawing.Drawing2D.GraphicsPath gq = new System.Drawing.Drawing2D.GraphicsPath();
-								gq.AddBezier(pos4[0], pos4[1], pos4[2], pos4[3]);
-								gq.AddBezier(pos4[4], pos4[5], pos4[6], pos4[7]);
+								gq.AddBezier(heartPoints[0], heartPoints[1], heartPoints[2], heartPoints[3]);
+								gq.AddBezier(heartPoints[4], heartPoints[5], heartPoints[6], heartPoints[7]);
 
 								gViewArea.FillPath(setBackBrush, gq);
 								gViewArea.DrawPath(setLinePen, gq);
@@ -844,9 +844,9 @@ namespace sugoroku
 				if (tempData.NotData == false && tempData.imgCheck == false) {
 					this.cornerR = (int)this.RNumericUpDown.Value;
 					System.Drawing.Point pos = new System.Drawing.Point(0, 0);
-					System.Drawing.Point posBL, posLU, posRB;
+					System.Drawing.Point posBL, posRU, posRB;
 					posBL = new Point();
-					posLU = new Point();
+					posRU = new Point();
 					posRB = new Point();
 
 					System.Drawing.Drawing2D.GraphicsPath gp = new System.Drawing.Drawing2D.GraphicsPath();
@@ -855,8 +855,8 @@ namespace sugoroku
 					pos.Y = this.selectData.LU.Y + (this.selectData.LD.Y - this.selectData.LU.Y - this.writeSize.Height) / 2;
 					posBL.X = pos.X;
 					posBL.Y = pos.Y + writeSize.Height;
-					posLU.X = pos.X + writeSize.Width;
-					posLU.Y = pos.Y;
+					posRU.X = pos.X + writeSize.Width;
+					posRU.Y = pos.Y;
 					posRB.X = posBL.X + writeSize.Width;
 					posRB.Y = posBL.Y;
 
@@ -866,7 +866,7 @@ namespace sugoroku
 					}
 					else {
 						gp.AddArc(pos.X, pos.Y, (cornerR * 2), (cornerR * 2), 180f, 90f);
-						gp.AddArc(posLU.X - (cornerR * 2), posLU.Y, (cornerR * 2), (cornerR * 2), 270f, 90f);
+						gp.AddArc(posRU.X - (cornerR * 2), posRU.Y, (cornerR * 2), (cornerR * 2), 270f, 90f);
 						gp.AddArc(posRB.X - (cornerR * 2), posRB.Y - (cornerR * 2), (cornerR * 2), (cornerR * 2), 0f, 90f);
 						gp.AddArc(posBL.X, posBL.Y - (cornerR * 2), (cornerR * 2), (cornerR * 2), 90f, 90f);
 						gViewArea.FillPath(setBackBrush, gp);
