@@ -128,9 +128,6 @@ namespace sugoroku
 			// At 100 dpi one pixel is one hundredth of an inch, the same unit PrintableArea uses
 			// in GridDraw.
 			bmp.SetResolution(100.0F, 100.0F);
-			Graphics gr = Graphics.FromImage(bmp);
-			gr.PageUnit = GraphicsUnit.Millimeter;
-			gr.PageScale = 1;
 			Image oldBmp = drawShowBox.Image;
 			drawShowBox.Image = bmp;
 			oldBmp?.Dispose();
@@ -139,7 +136,6 @@ namespace sugoroku
 				SelectDataSet(i);
 				AreaDraw(selectData);
 			}
-			gr.Dispose();
 		}
 
 		private void GridDraw()
@@ -148,7 +144,6 @@ namespace sugoroku
 			int hBaseLength;
 			Bitmap bmap = new Bitmap(drawShowBox.Width, drawShowBox.Height);
 			bmap.SetResolution(100F, 100F);
-			Pen roulPen = new Pen(Color.White, 0.1f);
 			Pen basePen = new Pen(Color.RoyalBlue, 0.1f);
 			basePen.DashStyle = DashStyle.DashDot;
 			Pen pixPen = new Pen(Color.Red, 0.1f);
@@ -701,7 +696,6 @@ namespace sugoroku
 				int hBaseLength;
 				Bitmap bmap = new Bitmap(drawShowBox.Width, drawShowBox.Height);
 				bmap.SetResolution(100F, 100F);
-				Pen roulPen = new Pen(Color.White, 0.1f);
 				Pen basePen = new Pen(Color.RoyalBlue, 0.1f);
 				basePen.DashStyle = DashStyle.DashDot;
 				Pen pixPen = new Pen(Color.Red, 0.1f);

@@ -429,9 +429,9 @@ namespace sugoroku
 			// Showing a square's shape is no change to pass on to the linked squares.
 			bool linkedNow = this.linked;
 			this.linked = false;
-			this.shapeSizeNumeric.Value = (decimal)data.shapeSize;
+			this.shapeSizeNumeric.Value = data.shapeSize;
 			this.inRDentTrackBar.Value = data.starInR;
-			this.cornerNumericUpDown.Value = (decimal)data.edgeCount;
+			this.cornerNumericUpDown.Value = data.edgeCount;
 			this.linked = linkedNow;
 
 			this.textFontDialog.Font = data.textFont;
@@ -463,7 +463,7 @@ namespace sugoroku
 				Graphics gPicture2 = Graphics.FromImage(writeBmp);
 
 				bounds = new RectangleF(0, 0, this.pictureImgBox.Width, this.pictureImgBox.Height);
-				imageSize = new SizeF((float)pxWidth / tempBmp.HorizontalResolution, (float)pxHeight / tempBmp.VerticalResolution);
+				imageSize = new SizeF(pxWidth / tempBmp.HorizontalResolution, pxHeight / tempBmp.VerticalResolution);
 				ratio = Math.Min(bounds.Width / imageSize.Width, bounds.Height / imageSize.Height);
 				imageSize = new SizeF(imageSize.Width * ratio, imageSize.Height * ratio);
 				gPicture2.DrawImage(tempBmp, (bounds.Width - imageSize.Width) / 2f + 5,
@@ -568,7 +568,7 @@ namespace sugoroku
 			this.textBrush = new SolidBrush(textColor);
 			this.comandBrush = new SolidBrush(commandColor);
 
-			Graphics gViewArea = Graphics.FromImage((drawShowBox.Image));
+			Graphics gViewArea = Graphics.FromImage(drawShowBox.Image);
 			gViewArea.PageUnit = GraphicsUnit.Millimeter;
 			gViewArea.PageScale = 1;
 
@@ -646,7 +646,7 @@ namespace sugoroku
 				Graphics gPicture2 = Graphics.FromImage(writeBmp);
 
 				bounds = new RectangleF(0, 0, this.pictureImgBox.Width, this.pictureImgBox.Height);
-				imageSize = new SizeF((float)pxWidth / tempBmp.HorizontalResolution, (float)pxHeight / tempBmp.VerticalResolution);
+				imageSize = new SizeF(pxWidth / tempBmp.HorizontalResolution, pxHeight / tempBmp.VerticalResolution);
 				ratio = Math.Min(bounds.Width / imageSize.Width, bounds.Height / imageSize.Height);
 				imageSize = new SizeF(imageSize.Width * ratio, imageSize.Height * ratio);
 				gPicture2.DrawImage(tempBmp, (bounds.Width - imageSize.Width) / 2f + 5,
@@ -659,7 +659,7 @@ namespace sugoroku
 				pxWidth = tempBmp.Size.Width;
 				pxHeight = tempBmp.Size.Height;
 				bounds = new RectangleF(0, 0, this.writeSize.Width, this.writeSize.Height);
-				imageSize = new SizeF((float)pxWidth / tempBmp.HorizontalResolution, (float)pxHeight / tempBmp.VerticalResolution);
+				imageSize = new SizeF(pxWidth / tempBmp.HorizontalResolution, pxHeight / tempBmp.VerticalResolution);
 				ratio = Math.Min(bounds.Width / imageSize.Width, bounds.Height / imageSize.Height);
 				imageSize = new SizeF(imageSize.Width * ratio, imageSize.Height * ratio);
 
@@ -785,7 +785,7 @@ namespace sugoroku
 								float stepAngle = 360f / tempNum;
 								
 								if (tempNum % 2 == 0) startAngle = 90 + stepAngle / 2;
-								else startAngle = 90 - stepAngle / 2 + stepAngle / 2;
+								else startAngle = 90;
 								
 								float startRad = startAngle * 0.01745f;
 								float stepRad = stepAngle * 0.01745f;
