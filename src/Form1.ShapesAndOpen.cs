@@ -295,7 +295,7 @@ namespace sugoroku
             dataOpenFileDialog.Filter = "すごろくデータ(*.sgr)|*.sgr";
             dataOpenFileDialog.CheckPathExists = true;
 
-			if (dataOpenFileDialog.ShowDialog() != DialogResult.OK) return;
+			if (dataOpenFileDialog.ShowDialog() == DialogResult.OK)
 			{
                 // Existing board data is cleared once the user confirms a file, and before any
                 // bytes are read. Cancelling the dialog returns and leaves the current board
@@ -594,6 +594,10 @@ namespace sugoroku
 					file?.Close();
 				}
                 
+			}
+			else
+			{
+				return;
 			}
 
             // The loaded corner radius is pushed back into its control so the UI matches the file.
