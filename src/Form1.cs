@@ -64,9 +64,7 @@ namespace sugoroku
 		{
 			InitializeView();
 			ArrowDraw();
-			InitializeData();
-			MapDataSet();
-			GridDraw();
+			NewBoard();
 		}
 
 		/// <summary>
